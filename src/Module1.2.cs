@@ -1,0 +1,931 @@
+using System;
+using System.Collections.Generic;
+using Agilent.MassSpectrometry.DataAnalysis;
+using Agilent.MassSpectrometry.MIDAC;
+
+partial class Module1
+{
+    /// <summary>
+    /// These are raw enum values used only by CreateScanFilter.
+    /// </summary>
+    private const SpecType ScanSpecType = (SpecType)2;
+    private const DesiredMSStorageType ProfileStorageType = (DesiredMSStorageType)2;
+    private const DesiredMSStorageType PeakStorageType = (DesiredMSStorageType)3;
+
+    [System.Security.SecurityCritical]
+    internal unsafe static int ExitRuntime(void* cookie)
+    {
+        // The exit callback runs before any runtime shutdown, and it runs even when fac is false.
+        _exit_callback();
+        ezz = false;
+        // _cexit and the reset of the startup state happen only once per successful start.
+        // Clearing fac stops a second call from running _cexit again.
+        if (fac)
+        {
+            _cexit();
+            __scrt_current_native_startup_state = __scrt_native_startup_state.not_initialized;
+            fac = false;
+        }
+        // faf is cleared on every call. The method always returns 0.
+        faf = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Security.SecurityCritical]
+    internal static void OnProcessExit(object sender, EventArgs e)
+    {
+        // Interlocked.Exchange on ezs lets the body run at most once, even if process exit is
+        // signalled more than once or from several threads. Nothing runs while fab is 0.
+        if (fab != 0 && (System.Threading.Interlocked.Exchange(ref ezs, 1) == 0))
+        {
+            // The result of the decrement is taken before the exit callback runs. ilr then runs
+            // only in the caller that brought faa to zero, whatever the callback does to the
+            // count.
+            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref faa) == 0;
+            RunAppExitCallback();
+            if (isZeroAfterDecrement)
+            {
+                ilr();
+            }
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Security.SecurityCritical]
+    internal unsafe static void CompleteFailedLoad(global::h.LanguageSupport* languageSupport, Exception innerException)
+    {
+        try
+        {
+            // This mirrors OnProcessExit's decrement, undoing the increment made in
+            // LoadNativeModule before ilo failed.
+            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref faa) == 0;
+            RunAppExitCallback();
+            if (isZeroAfterDecrement)
+            {
+                ilr();
+            }
+        }
+        catch (Exception ex)
+        {
+            // A failure during cleanup is reported together with the load failure, so neither
+            // exception is lost.
+            ThrowNestedLoadException(innerException, ex);
+        }
+        catch
+        {
+            // This catches throws that are not Exception objects. No cleanup exception is
+            // available to nest here, so null is passed.
+            ThrowNestedLoadException(innerException, null);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static global::h.LanguageSupport* CreateHandleSlot(global::h.LanguageSupport* languageSupport)
+    {
+        // This reinterprets the LanguageSupport block as a string handle slot. The GCHandle is
+        // written into its first 8 bytes.
+        AllocStringHandle((StringHandle*)languageSupport);
+        return languageSupport;
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void FreeHandleSlot(global::h.LanguageSupport* languageSupport)
+    {
+        // This frees the handle created by CreateHandleSlot and zeroes the slot.
+        FreeStringHandle((StringHandle*)languageSupport);
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal unsafe static void LoadNativeModule(global::h.LanguageSupport* languageSupport)
+    {
+        bool flag = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            // The handle must already hold an allocated GCHandle (see CreateHandleSlot), because
+            // SetHandleString reads the slot as one.
+            SetHandleString((StringHandle*)languageSupport, "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                // The increment sits in the finally of an empty try so it cannot be cut off
+                // between the increment and setting flag. flag then tells the catch blocks whether
+                // faa was raised and must be undone through CompleteFailedLoad.
+                System.Threading.Interlocked.Increment(ref faa);
+                flag = true;
+            }
+            ilo((global::h.LanguageSupport*)languageSupport);
+        }
+        catch (Exception ex)
+        {
+            // The count is undone only when the increment above actually ran. A failure in
+            // SetHandleString comes before the increment and goes straight to ThrowLoadException.
+            if (flag)
+            {
+                CompleteFailedLoad(languageSupport, ex);
+            }
+            // The message comes from whatever string the handle holds when the failure occurs, so
+            // the text set above is the default.
+            ThrowLoadException(GetHandleString((StringHandle*)languageSupport), ex);
+        }
+        catch
+        {
+            if (flag)
+            {
+                CompleteFailedLoad(languageSupport, (Exception)null);
+            }
+            ThrowLoadException(GetHandleString((StringHandle*)languageSupport), (Exception)null);
+        }
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static string GetHandleString(StringHandle* handle)
+    {
+        // The native slot holds a 64-bit GCHandle value. Each getter, setter and free below relies
+        // on this layout and on the slot having been filled by the matching Alloc method.
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        // A null target comes back as null, and a target of another type throws
+        // InvalidCastException.
+        return (string)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static StringHandle* SetHandleString(StringHandle* handle, string target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        // Set replaces the target of the existing handle. It does not allocate a new one, so the
+        // slot still needs exactly one Free.
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeStringHandle(StringHandle* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        // The slot is zeroed after the free so a released slot can be told apart from a live one.
+        // Using the same slot again needs a fresh Alloc.
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static StringHandle* AllocStringHandle(StringHandle* handle)
+    {
+        // The handle starts with a null target and is filled later through the matching Set
+        // method.
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static ValueType GetSavedValue()
+    {
+        // Returns null when fat is null and no value has been saved.
+        if (fat != null)
+        {
+            nint value = new IntPtr(fat);
+            return (ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void SetSavedValue(object value)
+    {
+        fat = 0L;
+        imd(value);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsLockObjectCreated()
+    {
+        int num;
+        if (ime() == null)
+        {
+            num = 0;
+        }
+        else
+        {
+            num = 1;
+        }
+        return (sbyte)num != 0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static void AcquireLockCounter()
+    {
+        // The lock object is created lazily on the first acquire, not at load.
+        if (!IsLockObjectCreated())
+        {
+            // The first acquisition creates the lock object and resets the depth to 0, so the
+            // increment below leaves it at 1.
+            SetSavedValue(new object());
+            fau = default(sbyte);
+        }
+        // fau is a signed byte, so the nesting depth is bounded by sbyte range.
+        fau = (sbyte)(fau + 1);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static void ReleaseLockCounter()
+    {
+        // imf runs only when the depth drops to exactly 0. Each release must therefore match an
+        // earlier acquire.
+        fau = (sbyte)(fau - 1);
+        switch (fau)
+        {
+        case 0:
+            imf();
+            break;
+        default:
+            return;
+        }
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static void EnterLock()
+    {
+        System.Threading.Monitor.Enter(ime());
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitLock()
+    {
+        System.Threading.Monitor.Exit(ime());
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryEnterLock()
+    {
+        bool result = false;
+        // No lock is taken when the lock object does not exist, and the false result tells the
+        // caller not to exit.
+        if (IsLockObjectCreated())
+        {
+            EnterLock();
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryExitLock()
+    {
+        bool result = false;
+        // Monitor.Exit throws SynchronizationLockException if the calling thread does not hold the
+        // lock. Call this only after a successful TryEnterLock.
+        if (IsLockObjectCreated())
+        {
+            ExitLock();
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool EnsureLockInitialized()
+    {
+        // This always raises the depth, even if the lock object turns out to be missing. Each call
+        // needs a matching ReleaseLockDepth.
+        AcquireLockCounter();
+        return IsLockObjectCreated();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static void ReleaseLockDepth()
+    {
+        ReleaseLockCounter();
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static int _initatexit_m()
+    {
+        bool flag = true;
+        int result = 0;
+        // The buffer is set up only when the lock object exists. Otherwise the method returns 0
+        // and leaves far, fav and fas unchanged.
+        if (EnsureLockInitialized() == flag)
+        {
+            // 256 bytes holds 32 pointer-sized entries of 8 bytes each. This matches the count
+            // stored in fas below.
+            IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            // The list start is kept encoded with EncodePointer, so it must be decoded before it
+            // is dereferenced.
+            far = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            // Start and end are equal, which marks the exit list as empty.
+            fav = far;
+            fas = 32uL;
+            result = 1;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static int _initatexit_app_domain()
+    {
+        bool flag = true;
+        if (EnsureLockInitialized() == flag)
+        {
+            // This uses the same 32-entry, 256-byte layout as _initatexit_m, kept in the
+            // app-domain list fields.
+            IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            // Equal start and end means the app-domain exit list starts empty.
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32uL;
+        }
+        return 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(global::h.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        // The argument is a metadata token carried in a pointer type and cut to int. It is
+        // resolved against this module only.
+        return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer()
+            .ToPointer();
+    }
+
+    internal static IBDASpecFilter CreateScanFilter(int scanId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preferProfileData)
+    {
+        // ScanIds holds a single id, so the filter selects exactly one scan.
+        IBDASpecFilter filter = new BDASpecFilter();
+        int[] array = new int[1];
+        array[0] = scanId;
+        filter.ScanIds = array;
+        filter.SpectrumType = ScanSpecType;
+        if (preferProfileData)
+        {
+            // preferProfileData picks between the two storage constants declared at the top. It
+            // changes only DesiredMSStorageType.
+            filter.DesiredMSStorageType = ProfileStorageType;
+        }
+        else
+        {
+            filter.DesiredMSStorageType = PeakStorageType;
+        }
+        return filter;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool HasMassHunterData(global::dordalio.vendor_api.Agilent.MassHunterDataImpl* self)
+    {
+        return false;
+    }
+
+    internal unsafe static void ReleaseStdStringBuffer(global::std.LayoutBlock06* self)
+    {
+        khj((global::std.StdStringBase*)self);
+    }
+
+    internal unsafe static void ReleaseStdLocaleFacet(global::std.StdLocaleFacet* self)
+    {
+        khf((global::std.StdLocaleBase*)self);
+    }
+
+    internal unsafe static void ReleaseNowideBuffer(global::boost.nowide.detail.NowideBufferHandle* self)
+    {
+        kgb((global::boost.nowide.NowideBuffer*)self);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool CanCloseMassHunterData(global::dordalio.vendor_api.Agilent.MassHunterDataImpl* self)
+    {
+        return false;
+    }
+
+    internal unsafe static int GetMassHunterDataCount(global::dordalio.vendor_api.Agilent.MassHunterDataImpl* self)
+    {
+        return 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsScanRecordValid(global::dordalio.vendor_api.Agilent.ScanRecordImpl* self)
+    {
+        return false;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IBDAChromData GetChromData(global::FixedBlock084* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IBDAChromData)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeChromDataHandle(global::FixedBlock084* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static global::FixedBlock084* CopyChromDataHandle(global::FixedBlock084* handle, global::FixedBlock084* source)
+    {
+        nint value = new IntPtr(*(long*)source);
+        // This allocates a new handle to the same target object rather than sharing the source
+        // handle. Each slot must then be freed on its own, and freeing one leaves the other valid.
+        nint value2 = (nint)System.Runtime.InteropServices.GCHandle.Alloc(((System.Runtime.InteropServices.GCHandle)value).Target);
+        *(long*)handle = (long)value2.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IBDASpecData GetSpecData(global::FixedBlock086* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IBDASpecData)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeSpecDataHandle(global::FixedBlock086* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMSScanRecord GetScanRecord(global::FixedBlock087* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMSScanRecord)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeScanRecordHandle(global::FixedBlock087* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static System.Collections.Generic.Dictionary<string, ISignalInfo> GetSignalInfoMap(global::SignalInfoMapHandle* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (System.Collections.Generic.Dictionary<string, ISignalInfo>)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::SignalInfoMapHandle* SetSignalInfoMap(global::SignalInfoMapHandle* handle, System.Collections.Generic.Dictionary<string, ISignalInfo> target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeSignalInfoMapHandle(global::SignalInfoMapHandle* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::SignalInfoMapHandle* AllocSignalInfoMapHandle(global::SignalInfoMapHandle* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IBDAChromData[] GetChromDataArray(global::ChromDataArrayHandle* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IBDAChromData[])gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::ChromDataArrayHandle* SetChromDataArray(global::ChromDataArrayHandle* handle, IBDAChromData[] target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeChromDataArrayHandle(global::ChromDataArrayHandle* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::ChromDataArrayHandle* AllocChromDataArrayHandle(global::ChromDataArrayHandle* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMsdrDataReader GetMsdrReader(global::FixedBlock088* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMsdrDataReader)gcHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMsdrDataReader GetMsdrDataReader(global::FixedBlock088* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMsdrDataReader)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock088* SetMsdrReader(global::FixedBlock088* handle, IMsdrDataReader target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeMsdrReaderHandle(global::FixedBlock088* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock088* AllocMsdrReaderHandle(global::FixedBlock088* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IBDAMSScanFileInformation GetScanFileInfo(global::FixedBlock085* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IBDAMSScanFileInformation)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock085* SetScanFileInfo(global::FixedBlock085* handle, IBDAMSScanFileInformation target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeScanFileInfoHandle(global::FixedBlock085* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock085* AllocScanFileInfoHandle(global::FixedBlock085* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeImsReaderHandle(global::FixedBlock091* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock091* AllocImsReaderHandle(global::FixedBlock091* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    internal unsafe static void PinFloatArray(float[] managedArray, global::dordalio.util.BinaryDataBuffer* binaryData)
+    {
+        // An empty array never gets a handle. It goes to kie instead.
+        if (managedArray.Length == 0)
+        {
+            kie(binaryData);
+            return;
+        }
+        // The handle lives only for the kig call and is freed right after it, so kig must not keep
+        // the pointer it receives.
+        System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(managedArray);
+        System.Runtime.InteropServices.GCHandle handleToFree = gcHandle;
+        nint value = (nint)gcHandle;
+        kig(binaryData, value.ToPointer());
+        handleToFree.Free();
+    }
+
+    internal unsafe static void* DeleteDevice(global::dordalio.vendor_api.Agilent.j.Device* device, uint flags)
+    {
+        inh((global::dordalio.vendor_api.Agilent.j.Device*)device);
+        // The destructor always runs. Memory is released only when bit 0 of flags is set, and the
+        // same pointer is returned either way.
+        if ((flags & 1) != 0)
+        {
+            delete(device, 328uL);
+        }
+        return device;
+    }
+
+    internal unsafe static void* DeleteSignal(global::dordalio.vendor_api.Agilent.Signal* signal, uint flags)
+    {
+        // This uses the same flags rule as DeleteDevice: bit 0 decides whether the memory is
+        // released after iqb.
+        iqb((global::dordalio.vendor_api.Agilent.Signal*)signal);
+        if ((flags & 1) != 0)
+        {
+            delete(signal, 104uL);
+        }
+        return signal;
+    }
+
+    internal unsafe static void ReleaseWeakCount(global::boost.detail.SharedCountWeak* counted)
+    {
+        // Every ReleaseShared* and ReleaseWeakCount method forwards to gxe. The cast assumes
+        // counted points at an object with the sp_counted_base layout, whatever its declared
+        // wrapper type.
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCount(global::boost.detail.SharedCountOwner* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountOwner(global::boost.detail.SharedCountPtr* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountPtr(global::boost.detail.SharedCountRef* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountRef(global::boost.detail.SharedCountSlot* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountBase(global::boost.detail.SharedCountNode* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static global::dordalio.vendor_api.Agilent.DeviceType GetMidacDeviceType(global::dordalio.vendor_api.Agilent.MidacDataImpl* self)
+    {
+        return global::dordalio.vendor_api.Agilent.DeviceType.MS;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsMidacDataOpen(global::dordalio.vendor_api.Agilent.MidacDataImpl* self)
+    {
+        return true;
+    }
+
+    internal unsafe static double GetMidacScanValue(global::dordalio.vendor_api.Agilent.MidacScanRecord* self)
+    {
+        return 0.0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool HasMidacScanPrecursor(global::dordalio.vendor_api.Agilent.MidacScanRecord* self)
+    {
+        return false;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsMidacScanCentroid(global::dordalio.vendor_api.Agilent.MidacScanRecord* self)
+    {
+        return false;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsMidacScanProfile(global::dordalio.vendor_api.Agilent.MidacScanRecord* self)
+    {
+        return true;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMidacSpecDataMs GetMidacSpecData(global::FixedBlock093* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMidacSpecDataMs)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock093* SetMidacSpecData(global::FixedBlock093* handle, IMidacSpecDataMs target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeMidacSpecDataHandle(global::FixedBlock093* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock093* AllocMidacSpecDataHandle(global::FixedBlock093* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMidacMsDetailsSpec GetMidacDetailsSpec(global::FixedBlock092* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMidacMsDetailsSpec)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeMidacDetailsSpecHandle(global::FixedBlock092* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMidacFrameInfo GetMidacFrameInfo(global::FixedBlock090* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMidacFrameInfo)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock090* SetMidacFrameInfo(global::FixedBlock090* handle, IMidacFrameInfo target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeMidacFrameInfoHandle(global::FixedBlock090* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock090* AllocMidacFrameInfoHandle(global::FixedBlock090* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IImsCcsInfoReader GetImsCcsReader(global::FixedBlock089* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IImsCcsInfoReader)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock089* SetImsCcsReader(global::FixedBlock089* handle, IImsCcsInfoReader target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeImsCcsReaderHandle(global::FixedBlock089* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Free();
+        *(long*)handle = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static global::FixedBlock089* AllocImsCcsReaderHandle(global::FixedBlock089* handle)
+    {
+        nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)handle = (long)value.ToPointer();
+        return handle;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMidacImsReader GetImsReader(global::FixedBlock091* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMidacImsReader)gcHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static IMidacImsReader GetImsDataReader(global::FixedBlock091* handle)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        return (IMidacImsReader)gcHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static global::FixedBlock091* SetImsReader(global::FixedBlock091* handle, IMidacImsReader target)
+    {
+        nint value = new IntPtr(*(long*)handle);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal unsafe static void ReleaseSharedCountCell(global::boost.detail.SharedCountCell* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountSlot(global::boost.detail.SharedCountEntry* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    internal unsafe static void ReleaseSharedCountNode(global::boost.detail.SharedCountLink* counted)
+    {
+        gxe((global::boost.detail.sp_counted_base*)counted);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsUimfReaderOpen(global::dordalio.vendor_api.UIMF.UIMFReaderImpl* self)
+    {
+        return true;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool HasUimfReaderError(global::dordalio.vendor_api.UIMF.UIMFReaderImpl* self)
+    {
+        return false;
+    }
+
+    internal unsafe static void ReleaseStdMutex(global::std.LayoutBlock04* self)
+    {
+        kjp((global::std.StdMutexBase*)self);
+    }
+}
