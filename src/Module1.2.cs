@@ -187,8 +187,8 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal unsafe static ValueType GetSavedValue()
     {
-        // Returns null when fat is null and no value has been saved.
-        if (fat != null)
+        // Returns null when fat is 0 and no value has been saved.
+        if (fat != 0)
         {
             nint value = new IntPtr(fat);
             return (ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
