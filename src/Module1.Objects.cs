@@ -33,8 +33,7 @@ internal partial class Module1
 	// A BinaryDataBuffer holds float* data at 0 and long count at 8.
 	internal static unsafe void kie(dordalio.util.BinaryDataBuffer* a)
 	{
-		delete(*(void**)a, (ulong)((long*)a)[1] * sizeof(float));
-		*(void**)a = null;
+		FreeOwnedBlock(a);
 		((long*)a)[1] = 0;
 	}
 
