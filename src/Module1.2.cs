@@ -222,7 +222,8 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal static void AcquireLockCounter()
     {
-        // The lock object is created lazily on the first acquire, not at load.
+        // The lock object is created on the first acquire, which the load makes through
+        // _initatexit_app_domain.
         if (!IsLockObjectCreated())
         {
             // The first acquisition creates the lock object and resets the depth to 0, so the
