@@ -15,33 +15,34 @@ partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static int ExitRuntime(void* cookie)
     {
-        // The exit callback runs before any runtime shutdown, and it runs even when fac is false.
+        // The exit callback runs before any runtime shutdown, and it runs even when nativeStarted is
+        // false.
         _exit_callback();
-        ezz = false;
+        perProcessInitialized = false;
         // _cexit and the reset of the startup state happen only once per successful start.
-        // Clearing fac stops a second call from running _cexit again.
-        if (fac)
+        // Clearing nativeStarted stops a second call from running _cexit again.
+        if (nativeStarted)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.not_initialized;
-            fac = false;
+            nativeStarted = false;
         }
-        // faf is cleared on every call. The method always returns 0.
-        faf = false;
+        // nativeInitialized is cleared on every call. The method always returns 0.
+        nativeInitialized = false;
         return 0;
     }
 
     [System.Runtime.ConstrainedExecution.PrePrepareMethod, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Security.SecurityCritical]
     internal static void OnProcessExit(object sender, EventArgs e)
     {
-        // Interlocked.Exchange on ezs lets the body run at most once, even if process exit is
-        // signalled more than once or from several threads. Nothing runs while fab is 0.
-        if (fab != 0 && (System.Threading.Interlocked.Exchange(ref ezs, 1) == 0))
+        // Interlocked.Exchange on unloaded lets the body run at most once, even if process exit is
+        // signalled more than once or from several threads. Nothing runs while loaded is 0.
+        if (loaded != 0 && (System.Threading.Interlocked.Exchange(ref unloaded, 1) == 0))
         {
             // The result of the decrement is taken before the exit callback runs. ilr then runs
-            // only in the caller that brought faa to zero, whatever the callback does to the
+            // only in the caller that brought loadCount to zero, whatever the callback does to the
             // count.
-            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref faa) == 0;
+            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             RunAppExitCallback();
             if (isZeroAfterDecrement)
             {
@@ -57,7 +58,7 @@ partial class Module1
         {
             // This mirrors OnProcessExit's decrement, undoing the increment made in
             // LoadNativeModule before ilo failed.
-            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref faa) == 0;
+            bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             RunAppExitCallback();
             if (isZeroAfterDecrement)
             {
@@ -112,8 +113,8 @@ partial class Module1
             {
                 // The increment sits in the finally of an empty try so it cannot be cut off
                 // between the increment and setting flag. flag then tells the catch blocks whether
-                // faa was raised and must be undone through CompleteFailedLoad.
-                System.Threading.Interlocked.Increment(ref faa);
+                // loadCount was raised and must be undone through CompleteFailedLoad.
+                System.Threading.Interlocked.Increment(ref loadCount);
                 flag = true;
             }
             ilo((global::h.LanguageSupport*)languageSupport);
@@ -187,10 +188,10 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal unsafe static ValueType GetSavedValue()
     {
-        // Returns null when fat is 0 and no value has been saved.
-        if (fat != 0)
+        // Returns null when lockHandle is 0 and no value has been saved.
+        if (lockHandle != 0)
         {
-            nint value = new IntPtr(fat);
+            nint value = new IntPtr(lockHandle);
             return (ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
         }
         return null;
@@ -199,7 +200,7 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal unsafe static void SetSavedValue(object value)
     {
-        fat = 0L;
+        lockHandle = 0L;
         imd(value);
     }
 
@@ -229,10 +230,10 @@ partial class Module1
             // The first acquisition creates the lock object and resets the depth to 0, so the
             // increment below leaves it at 1.
             SetSavedValue(new object());
-            fau = default(sbyte);
+            lockDepth = 0;
         }
-        // fau is a signed byte, so the nesting depth is bounded by sbyte range.
-        fau = (sbyte)(fau + 1);
+        // lockDepth is a signed byte, so the nesting depth is bounded by sbyte range.
+        lockDepth = (sbyte)(lockDepth + 1);
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -240,8 +241,8 @@ partial class Module1
     {
         // imf runs only when the depth drops to exactly 0. Each release must therefore match an
         // earlier acquire.
-        fau = (sbyte)(fau - 1);
-        switch (fau)
+        lockDepth = (sbyte)(lockDepth - 1);
+        switch (lockDepth)
         {
         case 0:
             imf();
@@ -315,18 +316,18 @@ partial class Module1
         bool flag = true;
         int result = 0;
         // The buffer is set up only when the lock object exists. Otherwise the method returns 0
-        // and leaves far, fav and fas unchanged.
+        // and leaves __onexitbegin_m, __onexitend_m and __exit_list_size_m unchanged.
         if (EnsureLockInitialized() == flag)
         {
             // 256 bytes holds 32 pointer-sized entries of 8 bytes each. This matches the count
-            // stored in fas below.
+            // stored in __exit_list_size_m below.
             IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The list start is kept encoded with EncodePointer, so it must be decoded before it
             // is dereferenced.
-            far = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
             // Start and end are equal, which marks the exit list as empty.
-            fav = far;
-            fas = 32uL;
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32uL;
             result = 1;
         }
         return result;

@@ -4,29 +4,29 @@ using System.Runtime.InteropServices;
 // The load and unload of the module, its exit lists and its lock object.
 internal partial class Module1
 {
-	internal static bool ezz;
-	internal static bool fac;
-	internal static bool faf;
-	internal static int fab;
-	internal static int ezs;
-	internal static int faa;
+	internal static bool perProcessInitialized;
+	internal static bool nativeStarted;
+	internal static bool nativeInitialized;
+	internal static int loaded;
+	internal static int unloaded;
+	internal static int loadCount;
 	// The IntPtr of the lock object's GCHandle, or 0 when none is saved.
-	internal static long fat;
+	internal static long lockHandle;
 	// The lock object's depth.
-	internal static sbyte fau;
+	internal static sbyte lockDepth;
 	// The encoded start and end of the module's exit list, and its size in entries.
-	internal static unsafe delegate*<void>* far;
-	internal static unsafe delegate*<void>* fav;
-	internal static ulong fas;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
+	internal static unsafe delegate*<void>* __onexitend_m;
+	internal static ulong __exit_list_size_m;
 	// The encoded start and end of the app domain's exit list, and its size in entries.
 	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
 	internal static unsafe delegate*<void>* __onexitend_app_domain;
 	internal static ulong __exit_list_size_app_domain;
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-	internal static bool cfi;
-	internal static bool cnn;
-	// The value that ResetFirstFlag and ResetSecondFlag give cfi and cnn.
-	internal static bool cir;
+	internal static bool firstFlag;
+	internal static bool secondFlag;
+	// The value that ResetFirstFlag and ResetSecondFlag give firstFlag and secondFlag.
+	internal static bool flagResetValue;
 
 	// The first use of Module1 loads the module.
 	static unsafe Module1()
@@ -48,9 +48,9 @@ internal partial class Module1
 		_initatexit_app_domain();
 		_initatexit_m();
 		__scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
-		fac = ezz = faf = true;
+		nativeStarted = perProcessInitialized = nativeInitialized = true;
 		AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
-		fab = 1;
+		loaded = 1;
 	}
 
 	internal static unsafe void ilr()
@@ -60,7 +60,7 @@ internal partial class Module1
 
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(ref far, ref fav);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m);
 	}
 
 	internal static unsafe void RunAppExitCallback()
@@ -100,7 +100,7 @@ internal partial class Module1
 
 	internal static void imd(object value)
 	{
-		fat = (long)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+		lockHandle = (long)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 	}
 
 	internal static object ime()
@@ -112,6 +112,6 @@ internal partial class Module1
 	internal static void imf()
 	{
 		((GCHandle)GetSavedValue()).Free();
-		fat = 0L;
+		lockHandle = 0L;
 	}
 }

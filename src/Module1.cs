@@ -67,14 +67,14 @@ internal partial class Module1
 	internal static unsafe void ResetFirstFlag()
 	{
 		{
-			cfi = cir;
+			firstFlag = flagResetValue;
 		}
 	}
 
 	internal static unsafe void ResetSecondFlag()
 	{
 		{
-			cnn = cir;
+			secondFlag = flagResetValue;
 		}
 	}
 

@@ -38,21 +38,21 @@ public unsafe class ModuleStateTests
 	[Fact]
 	public void T1_FirstUseLoadsAndProcessExitUnloadsOnce()
 	{
-		Assert.Equal(32UL, Module1.fas);
+		Assert.Equal(32UL, Module1.__exit_list_size_m);
 		Assert.Equal(32UL, Module1.__exit_list_size_app_domain);
-		Assert.Equal(1, Module1.fab);
-		Assert.True(Module1.fac);
+		Assert.Equal(1, Module1.loaded);
+		Assert.True(Module1.nativeStarted);
 		Assert.Equal(__scrt_native_startup_state.initialized, Module1.__scrt_current_native_startup_state);
 		Assert.NotNull(Module1.ime());
 
 		Module1.OnProcessExit(null, EventArgs.Empty);
-		Assert.True(Module1.far == null && Module1.__onexitbegin_app_domain == null);
-		Assert.False(Module1.fac);
+		Assert.True(Module1.__onexitbegin_m == null && Module1.__onexitbegin_app_domain == null);
+		Assert.False(Module1.nativeStarted);
 		Assert.Equal(__scrt_native_startup_state.not_initialized, Module1.__scrt_current_native_startup_state);
 		Assert.Null(Module1.ime());
 
 		Module1.OnProcessExit(null, EventArgs.Empty);
-		Assert.Equal(0, Module1.faa);
+		Assert.Equal(0, Module1.loadCount);
 	}
 
 	[Fact]
@@ -70,7 +70,7 @@ public unsafe class ModuleStateTests
 
 		Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 		Module1.RunAppExitCallback();
-		Module1.faa = 0;
+		Module1.loadCount = 0;
 	}
 
 	[Fact]
@@ -98,9 +98,9 @@ public unsafe class ModuleStateTests
 	public void T4_ExitListStartsEmptyAndCallsItsEntriesNewestFirst(bool appDomain)
 	{
 		Assert.Equal(1, appDomain ? Module1._initatexit_app_domain() : Module1._initatexit_m());
-		ref delegate*<void>* begin = ref appDomain ? ref Module1.__onexitbegin_app_domain : ref Module1.far;
-		ref delegate*<void>* end = ref appDomain ? ref Module1.__onexitend_app_domain : ref Module1.fav;
-		Assert.Equal(32UL, appDomain ? Module1.__exit_list_size_app_domain : Module1.fas);
+		ref delegate*<void>* begin = ref appDomain ? ref Module1.__onexitbegin_app_domain : ref Module1.__onexitbegin_m;
+		ref delegate*<void>* end = ref appDomain ? ref Module1.__onexitend_app_domain : ref Module1.__onexitend_m;
+		Assert.Equal(32UL, appDomain ? Module1.__exit_list_size_app_domain : Module1.__exit_list_size_m);
 		delegate*<void>* list = (delegate*<void>*)Module1.DecodePointer(begin);
 		Assert.True(begin == end && list != begin);
 

@@ -152,10 +152,10 @@ public unsafe class SlotAndValueTests
 			Assert.Equal(new long[] { 0x1234, 0x1235, 0xFFFFFFFD, 0 }, slots);
 		}
 
-		Module1.cir = true;
+		Module1.flagResetValue = true;
 		Module1.ResetFirstFlag();
 		Module1.ResetSecondFlag();
-		Assert.True(Module1.cfi && Module1.cnn);
+		Assert.True(Module1.firstFlag && Module1.secondFlag);
 
 		boost.optional_ns.in_place_init_t tag;
 		boost.optional_ns.in_place_init_if_t ifTag;
