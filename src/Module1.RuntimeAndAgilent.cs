@@ -39,14 +39,14 @@ partial class Module1
         // signalled more than once or from several threads. Nothing runs while loaded is 0.
         if (loaded != 0 && (System.Threading.Interlocked.Exchange(ref unloaded, 1) == 0))
         {
-            // The result of the decrement is taken before the exit callback runs. ilr then runs
-            // only in the caller that brought loadCount to zero, whatever the callback does to the
-            // count.
+            // The result of the decrement is taken before the exit callback runs. UnloadModule then
+            // runs only in the caller that brought loadCount to zero, whatever the callback does to
+            // the count.
             bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             RunAppExitCallback();
             if (isZeroAfterDecrement)
             {
-                ilr();
+                UnloadModule();
             }
         }
     }
@@ -57,12 +57,12 @@ partial class Module1
         try
         {
             // This mirrors OnProcessExit's decrement, undoing the increment made in
-            // LoadNativeModule before ilo failed.
+            // LoadNativeModule before InitializeModule failed.
             bool isZeroAfterDecrement = System.Threading.Interlocked.Decrement(ref loadCount) == 0;
             RunAppExitCallback();
             if (isZeroAfterDecrement)
             {
-                ilr();
+                UnloadModule();
             }
         }
         catch (Exception ex)
@@ -117,7 +117,7 @@ partial class Module1
                 System.Threading.Interlocked.Increment(ref loadCount);
                 flag = true;
             }
-            ilo((global::h.LanguageSupport*)languageSupport);
+            InitializeModule(languageSupport);
         }
         catch (Exception ex)
         {
@@ -201,7 +201,7 @@ partial class Module1
     internal unsafe static void SetSavedValue(object value)
     {
         lockHandle = 0L;
-        imd(value);
+        AllocLockHandle(value);
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -209,7 +209,7 @@ partial class Module1
     internal static bool IsLockObjectCreated()
     {
         int num;
-        if (ime() == null)
+        if (GetLockObject() == null)
         {
             num = 0;
         }
@@ -239,13 +239,13 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal static void ReleaseLockCounter()
     {
-        // imf runs only when the depth drops to exactly 0. Each release must therefore match an
-        // earlier acquire.
+        // FreeLockHandle runs only when the depth drops to exactly 0. Each release must therefore
+        // match an earlier acquire.
         lockDepth = (sbyte)(lockDepth - 1);
         switch (lockDepth)
         {
         case 0:
-            imf();
+            FreeLockHandle();
             break;
         default:
             return;
@@ -255,13 +255,13 @@ partial class Module1
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static void EnterLock()
     {
-        System.Threading.Monitor.Enter(ime());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static void ExitLock()
     {
-        System.Threading.Monitor.Exit(ime());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -649,24 +649,24 @@ partial class Module1
 
     internal unsafe static void PinFloatArray(float[] managedArray, global::dordalio.util.BinaryDataBuffer* binaryData)
     {
-        // An empty array never gets a handle. It goes to kie instead.
+        // An empty array never gets a handle. It goes to ClearBinaryDataBuffer instead.
         if (managedArray.Length == 0)
         {
-            kie(binaryData);
+            ClearBinaryDataBuffer(binaryData);
             return;
         }
-        // The handle lives only for the kig call and is freed right after it, so kig must not keep
-        // the pointer it receives.
+        // The handle lives only for the AssignFloatArray call and is freed right after it, so
+        // AssignFloatArray must not keep the pointer it receives.
         System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(managedArray);
         System.Runtime.InteropServices.GCHandle handleToFree = gcHandle;
         nint value = (nint)gcHandle;
-        kig(binaryData, value.ToPointer());
+        AssignFloatArray(binaryData, value.ToPointer());
         handleToFree.Free();
     }
 
     internal unsafe static void* DeleteDevice(global::dordalio.vendor_api.Agilent.j.Device* device, uint flags)
     {
-        inh((global::dordalio.vendor_api.Agilent.j.Device*)device);
+        DestroyDevice(device);
         // The destructor always runs. Memory is released only when bit 0 of flags is set, and the
         // same pointer is returned either way.
         if ((flags & 1) != 0)
@@ -679,8 +679,8 @@ partial class Module1
     internal unsafe static void* DeleteSignal(global::dordalio.vendor_api.Agilent.Signal* signal, uint flags)
     {
         // This uses the same flags rule as DeleteDevice: bit 0 decides whether the memory is
-        // released after iqb.
-        iqb((global::dordalio.vendor_api.Agilent.Signal*)signal);
+        // released after DestroySignal.
+        DestroySignal(signal);
         if ((flags & 1) != 0)
         {
             delete(signal, 104uL);

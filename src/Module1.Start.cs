@@ -43,7 +43,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ilo(h.LanguageSupport* languageSupport)
+	internal static unsafe void InitializeModule(h.LanguageSupport* languageSupport)
 	{
 		_initatexit_app_domain();
 		_initatexit_m();
@@ -53,7 +53,7 @@ internal partial class Module1
 		loaded = 1;
 	}
 
-	internal static unsafe void ilr()
+	internal static unsafe void UnloadModule()
 	{
 		ExitRuntime(null);
 	}
@@ -98,18 +98,18 @@ internal partial class Module1
 		throw new AggregateException(Array.FindAll(new[] { inner, nested }, e => e != null));
 	}
 
-	internal static void imd(object value)
+	internal static void AllocLockHandle(object value)
 	{
 		lockHandle = (long)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 	}
 
-	internal static object ime()
+	internal static object GetLockObject()
 	{
 		ValueType saved = GetSavedValue();
 		return saved == null ? null : ((GCHandle)saved).Target;
 	}
 
-	internal static void imf()
+	internal static void FreeLockHandle()
 	{
 		((GCHandle)GetSavedValue()).Free();
 		lockHandle = 0L;

@@ -82,11 +82,11 @@ internal partial class Module1
 	{
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* b = (pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl*)@new(96);
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* c;
-		// gtq runs only on a non-null allocation; when @new yields null, jjp receives null instead
+		// ConstructSpectrumParameter runs only on a non-null allocation; when @new yields null, jjp receives null instead
 		// of a partly built Impl.
 		if (b != null)
 		{
-			gtq((pwiz.vendor_api.Bruker.MSSpectrumParameter*)b);
+			ConstructSpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)b);
 			c = b;
 		}
 		else
@@ -104,7 +104,7 @@ internal partial class Module1
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* c;
 		if (b != null)
 		{
-			gtq((pwiz.vendor_api.Bruker.MSSpectrumParameter*)b);
+			ConstructSpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)b);
 			c = b;
 		}
 		else
@@ -138,7 +138,7 @@ internal partial class Module1
 	internal static unsafe void* DestroyIteratorImpl(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* a, uint A_0)
 	{
 		{
-			gto((pwiz.vendor_api.Bruker.MSSpectrumParameter*)a);
+			DestroySpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)a);
 			// Same flag rule as ReleaseStorage. The 96 here must match the size InitializeIterator
 			// passes to @new for this Impl.
 			if (((A_0 & 1) != 0))
@@ -198,7 +198,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearSrmChromatogram(pwiz.vendor_api.Shimadzu.SRMChromatogram* a)
 	{
-		jjz((pwiz.vendor_api.Shimadzu.Chromatogram*)a);
+		DestroyChromatogram((pwiz.vendor_api.Shimadzu.Chromatogram*)a);
 	}
 
 	internal static unsafe void ClearHashTable(std.HashTableHandle* a)

@@ -43,13 +43,13 @@ public unsafe class ModuleStateTests
 		Assert.Equal(1, Module1.loaded);
 		Assert.True(Module1.nativeStarted);
 		Assert.Equal(__scrt_native_startup_state.initialized, Module1.__scrt_current_native_startup_state);
-		Assert.NotNull(Module1.ime());
+		Assert.NotNull(Module1.GetLockObject());
 
 		Module1.OnProcessExit(null, EventArgs.Empty);
 		Assert.True(Module1.__onexitbegin_m == null && Module1.__onexitbegin_app_domain == null);
 		Assert.False(Module1.nativeStarted);
 		Assert.Equal(__scrt_native_startup_state.not_initialized, Module1.__scrt_current_native_startup_state);
-		Assert.Null(Module1.ime());
+		Assert.Null(Module1.GetLockObject());
 
 		Module1.OnProcessExit(null, EventArgs.Empty);
 		Assert.Equal(0, Module1.loadCount);
@@ -81,10 +81,10 @@ public unsafe class ModuleStateTests
 		Assert.False(Module1.TryExitLock());
 
 		Assert.True(Module1.EnsureLockInitialized());
-		object lockObject = Module1.ime();
+		object lockObject = Module1.GetLockObject();
 		Assert.True(Module1.EnsureLockInitialized());
 		Module1.ReleaseLockDepth();
-		Assert.Same(lockObject, Module1.ime());
+		Assert.Same(lockObject, Module1.GetLockObject());
 		Assert.True(Module1.TryEnterLock());
 		Assert.True(Module1.TryExitLock());
 
