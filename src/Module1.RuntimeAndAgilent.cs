@@ -392,7 +392,7 @@ partial class Module1
         return false;
     }
 
-    internal unsafe static void ReleaseStdStringBuffer(global::std.LayoutBlock06* self)
+    internal unsafe static void ReleaseStdStringBuffer(global::std.StdStringBuffer* self)
     {
         khj((global::std.StdStringBase*)self);
     }
@@ -425,7 +425,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IBDAChromData GetChromData(global::FixedBlock084* handle)
+    internal unsafe static IBDAChromData GetChromData(global::ChromDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -433,7 +433,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeChromDataHandle(global::FixedBlock084* handle)
+    internal unsafe static void FreeChromDataHandle(global::ChromDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -442,7 +442,7 @@ partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static global::FixedBlock084* CopyChromDataHandle(global::FixedBlock084* handle, global::FixedBlock084* source)
+    internal unsafe static global::ChromDataHandle* CopyChromDataHandle(global::ChromDataHandle* handle, global::ChromDataHandle* source)
     {
         nint value = new IntPtr(*(long*)source);
         // This allocates a new handle to the same target object rather than sharing the source
@@ -453,7 +453,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IBDASpecData GetSpecData(global::FixedBlock086* handle)
+    internal unsafe static IBDASpecData GetSpecData(global::SpecDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -461,7 +461,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeSpecDataHandle(global::FixedBlock086* handle)
+    internal unsafe static void FreeSpecDataHandle(global::SpecDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -470,7 +470,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMSScanRecord GetScanRecord(global::FixedBlock087* handle)
+    internal unsafe static IMSScanRecord GetScanRecord(global::ScanRecordHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -478,7 +478,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeScanRecordHandle(global::FixedBlock087* handle)
+    internal unsafe static void FreeScanRecordHandle(global::ScanRecordHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -555,7 +555,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMsdrDataReader GetMsdrReader(global::FixedBlock088* handle)
+    internal unsafe static IMsdrDataReader GetMsdrReader(global::MsdrReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -563,7 +563,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMsdrDataReader GetMsdrDataReader(global::FixedBlock088* handle)
+    internal unsafe static IMsdrDataReader GetMsdrDataReader(global::MsdrReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -571,7 +571,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock088* SetMsdrReader(global::FixedBlock088* handle, IMsdrDataReader target)
+    internal unsafe static global::MsdrReaderHandle* SetMsdrReader(global::MsdrReaderHandle* handle, IMsdrDataReader target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -580,7 +580,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeMsdrReaderHandle(global::FixedBlock088* handle)
+    internal unsafe static void FreeMsdrReaderHandle(global::MsdrReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -589,7 +589,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock088* AllocMsdrReaderHandle(global::FixedBlock088* handle)
+    internal unsafe static global::MsdrReaderHandle* AllocMsdrReaderHandle(global::MsdrReaderHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -597,7 +597,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IBDAMSScanFileInformation GetScanFileInfo(global::FixedBlock085* handle)
+    internal unsafe static IBDAMSScanFileInformation GetScanFileInfo(global::ScanFileInfoHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -605,7 +605,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock085* SetScanFileInfo(global::FixedBlock085* handle, IBDAMSScanFileInformation target)
+    internal unsafe static global::ScanFileInfoHandle* SetScanFileInfo(global::ScanFileInfoHandle* handle, IBDAMSScanFileInformation target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -614,7 +614,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeScanFileInfoHandle(global::FixedBlock085* handle)
+    internal unsafe static void FreeScanFileInfoHandle(global::ScanFileInfoHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -623,7 +623,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock085* AllocScanFileInfoHandle(global::FixedBlock085* handle)
+    internal unsafe static global::ScanFileInfoHandle* AllocScanFileInfoHandle(global::ScanFileInfoHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -631,7 +631,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeImsReaderHandle(global::FixedBlock091* handle)
+    internal unsafe static void FreeImsReaderHandle(global::ImsReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -640,7 +640,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock091* AllocImsReaderHandle(global::FixedBlock091* handle)
+    internal unsafe static global::ImsReaderHandle* AllocImsReaderHandle(global::ImsReaderHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -756,7 +756,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMidacSpecDataMs GetMidacSpecData(global::FixedBlock093* handle)
+    internal unsafe static IMidacSpecDataMs GetMidacSpecData(global::MidacSpecDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -764,7 +764,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock093* SetMidacSpecData(global::FixedBlock093* handle, IMidacSpecDataMs target)
+    internal unsafe static global::MidacSpecDataHandle* SetMidacSpecData(global::MidacSpecDataHandle* handle, IMidacSpecDataMs target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -773,7 +773,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeMidacSpecDataHandle(global::FixedBlock093* handle)
+    internal unsafe static void FreeMidacSpecDataHandle(global::MidacSpecDataHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -782,7 +782,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock093* AllocMidacSpecDataHandle(global::FixedBlock093* handle)
+    internal unsafe static global::MidacSpecDataHandle* AllocMidacSpecDataHandle(global::MidacSpecDataHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -790,7 +790,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMidacMsDetailsSpec GetMidacDetailsSpec(global::FixedBlock092* handle)
+    internal unsafe static IMidacMsDetailsSpec GetMidacDetailsSpec(global::MidacDetailsSpecHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -798,7 +798,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeMidacDetailsSpecHandle(global::FixedBlock092* handle)
+    internal unsafe static void FreeMidacDetailsSpecHandle(global::MidacDetailsSpecHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -807,7 +807,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMidacFrameInfo GetMidacFrameInfo(global::FixedBlock090* handle)
+    internal unsafe static IMidacFrameInfo GetMidacFrameInfo(global::MidacFrameInfoHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -815,7 +815,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock090* SetMidacFrameInfo(global::FixedBlock090* handle, IMidacFrameInfo target)
+    internal unsafe static global::MidacFrameInfoHandle* SetMidacFrameInfo(global::MidacFrameInfoHandle* handle, IMidacFrameInfo target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -824,7 +824,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeMidacFrameInfoHandle(global::FixedBlock090* handle)
+    internal unsafe static void FreeMidacFrameInfoHandle(global::MidacFrameInfoHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -833,7 +833,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock090* AllocMidacFrameInfoHandle(global::FixedBlock090* handle)
+    internal unsafe static global::MidacFrameInfoHandle* AllocMidacFrameInfoHandle(global::MidacFrameInfoHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -841,7 +841,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IImsCcsInfoReader GetImsCcsReader(global::FixedBlock089* handle)
+    internal unsafe static IImsCcsInfoReader GetImsCcsReader(global::ImsCcsReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -849,7 +849,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock089* SetImsCcsReader(global::FixedBlock089* handle, IImsCcsInfoReader target)
+    internal unsafe static global::ImsCcsReaderHandle* SetImsCcsReader(global::ImsCcsReaderHandle* handle, IImsCcsInfoReader target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -858,7 +858,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeImsCcsReaderHandle(global::FixedBlock089* handle)
+    internal unsafe static void FreeImsCcsReaderHandle(global::ImsCcsReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -867,7 +867,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static global::FixedBlock089* AllocImsCcsReaderHandle(global::FixedBlock089* handle)
+    internal unsafe static global::ImsCcsReaderHandle* AllocImsCcsReaderHandle(global::ImsCcsReaderHandle* handle)
     {
         nint value = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)handle = (long)value.ToPointer();
@@ -875,7 +875,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMidacImsReader GetImsReader(global::FixedBlock091* handle)
+    internal unsafe static IMidacImsReader GetImsReader(global::ImsReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -883,7 +883,7 @@ partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static IMidacImsReader GetImsDataReader(global::FixedBlock091* handle)
+    internal unsafe static IMidacImsReader GetImsDataReader(global::ImsReaderHandle* handle)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -891,7 +891,7 @@ partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static global::FixedBlock091* SetImsReader(global::FixedBlock091* handle, IMidacImsReader target)
+    internal unsafe static global::ImsReaderHandle* SetImsReader(global::ImsReaderHandle* handle, IMidacImsReader target)
     {
         nint value = new IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)value;
@@ -926,7 +926,7 @@ partial class Module1
         return false;
     }
 
-    internal unsafe static void ReleaseStdMutex(global::std.LayoutBlock04* self)
+    internal unsafe static void ReleaseStdMutex(global::std.StdMutex* self)
     {
         kjp((global::std.StdMutexBase*)self);
     }

@@ -37,34 +37,34 @@ internal struct SignalInfoMapHandle { }
 internal struct ChromDataArrayHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock084 { }
+internal struct ChromDataHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock085 { }
+internal struct ScanFileInfoHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock086 { }
+internal struct SpecDataHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock087 { }
+internal struct ScanRecordHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock088 { }
+internal struct MsdrReaderHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock089 { }
+internal struct ImsCcsReaderHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock090 { }
+internal struct MidacFrameInfoHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock091 { }
+internal struct ImsReaderHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock092 { }
+internal struct MidacDetailsSpecHandle { }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct FixedBlock093 { }
+internal struct MidacSpecDataHandle { }
 
 internal struct RawFileThreadImpl { }
 

@@ -181,7 +181,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void ClearBuffer(std.LayoutBlock05* a)
+	internal static unsafe void ClearBuffer(std.BufferHandle* a)
 	{
 		jlc((std.BufferBase*)a);
 	}
@@ -191,7 +191,7 @@ internal partial class Module1
 		jku((std.ListBase*)a);
 	}
 
-	internal static unsafe void ClearMap(std.LayoutBlock07* a)
+	internal static unsafe void ClearMap(std.MapHandle* a)
 	{
 		jkp((std.MapBase*)a);
 	}

@@ -133,13 +133,13 @@ namespace std
 
 	internal struct IgNodeHandle { }
 
-	internal struct LayoutBlock04 { }
+	internal struct StdMutex { }
 
-	internal struct LayoutBlock05 { }
+	internal struct BufferHandle { }
 
-	internal struct LayoutBlock06 { }
+	internal struct StdStringBuffer { }
 
-	internal struct LayoutBlock07 { }
+	internal struct MapHandle { }
 
 	internal struct StdLocaleFacet { }
 }

@@ -197,7 +197,7 @@ public unsafe class BoostStdTests
 		Assert.Equal(new[] { 0, nameHead }, Found((std.RangeHandle*)names, "ac"));
 
 		Module1.ClearList((std.ListHandle*)numbers);
-		Module1.ClearMap((std.LayoutBlock07*)names);
+		Module1.ClearMap((std.MapHandle*)names);
 		Assert.Equal(0L, *numbers + *names);
 		long* table = Container(1UL);
 		Module1.ClearHashTable((std.HashTableHandle*)table);
@@ -219,11 +219,11 @@ public unsafe class BoostStdTests
 			owners[i] = (long)NativeMemory.Alloc(4);
 		}
 		owners[6] = 4;
-		Module1.ClearBuffer((std.LayoutBlock05*)owners);
+		Module1.ClearBuffer((std.BufferHandle*)owners);
 		Module1.ReleaseStdLocaleFacet((std.StdLocaleFacet*)(owners + 1));
 		Module1.ReleaseNowideBuffer((boost.nowide.detail.NowideBufferHandle*)(owners + 2));
-		Module1.ReleaseStdMutex((std.LayoutBlock04*)(owners + 3));
-		Module1.ReleaseStdStringBuffer((std.LayoutBlock06*)(owners + 5));
+		Module1.ReleaseStdMutex((std.StdMutex*)(owners + 3));
+		Module1.ReleaseStdStringBuffer((std.StdStringBuffer*)(owners + 5));
 		Assert.Equal(new long[] { 0, 0, 0, 0, owners[4], 0, 0 }, new Span<long>(owners, 7).ToArray());
 		NativeMemory.Free((void*)owners[4]);
 	}

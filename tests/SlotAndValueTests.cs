@@ -42,14 +42,14 @@ public unsafe class SlotAndValueTests
 		Module1.FreeDataObject(dataSlot);
 		Assert.Throws<InvalidOperationException>(() => Module1.GetDataObject(dataSlot));
 
-		FixedBlock088 msdr;
+		MsdrReaderHandle msdr;
 		Reader reader = new Reader();
 		Module1.SetMsdrReader(Module1.AllocMsdrReaderHandle(&msdr), reader);
 		Assert.Same(reader, Module1.GetMsdrDataReader(&msdr));
 		Module1.FreeMsdrReaderHandle(&msdr);
 
-		FixedBlock084 source, copy;
-		FixedBlock084* sourceSlot = &source;
+		ChromDataHandle source, copy;
+		ChromDataHandle* sourceSlot = &source;
 		*(IntPtr*)sourceSlot = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(reader);
 		Module1.CopyChromDataHandle(&copy, sourceSlot);
 		Module1.FreeChromDataHandle(sourceSlot);
