@@ -847,8 +847,8 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IsLastDay(boost.date_time.DayOfMonthHandle* a)
 	{
-		// True only when the stored int equals jmb() - 1.
-		return (byte)(*((int*)a) == (int)(jmb() - 1) ? 1 : 0) != 0;
+		// True only when the stored int equals uint.MaxValue - 1.
+		return *((int*)a) == unchecked((int)(uint.MaxValue - 1));
 	}
 
 	/// <summary>
@@ -914,26 +914,25 @@ internal partial class Module1
 
 	internal static unsafe boost.date_time.SpecialValueHandle* InitSpecialValue(boost.date_time.SpecialValueHandle* a, boost.date_time.special_values sv)
 	{
-		// Special values sit relative to jmc() and jmd(): neg_infin = jmc(), min_date_time = jmc()
-		// + 1, max_date_time = jmd() - 2 and pos_infin = jmd(). Every other value, including
-		// not_a_date_time, takes jmd() - 1. The five encodings stay distinct and ordered only
-		// while jmc() + 1 < jmd() - 2.
+		// Special values sit at the ends of the long range: neg_infin = long.MinValue,
+		// min_date_time = long.MinValue + 1, max_date_time = long.MaxValue - 2 and pos_infin =
+		// long.MaxValue. Every other value, including not_a_date_time, takes long.MaxValue - 1.
 		switch (sv)
 		{
 			default:
-				*((long*)a) = jmd() - 1;
+				*((long*)a) = long.MaxValue - 1;
 				break;
 			case boost.date_time.special_values.neg_infin:
-				*((long*)a) = jmc();
+				*((long*)a) = long.MinValue;
 				break;
 			case boost.date_time.special_values.pos_infin:
-				*((long*)a) = jmd();
+				*((long*)a) = long.MaxValue;
 				break;
 			case boost.date_time.special_values.min_date_time:
-				*((long*)a) = jmc() + 1;
+				*((long*)a) = long.MinValue + 1;
 				break;
 			case boost.date_time.special_values.max_date_time:
-				*((long*)a) = jmd() - 2;
+				*((long*)a) = long.MaxValue - 2;
 				break;
 		}
 

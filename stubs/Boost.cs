@@ -1,7 +1,7 @@
 // Stand-in for the parts of the boost libraries that Module1 calls: counted objects
 // (sp_counted_base and the handles that release one), the iterator core that owns a Bruker
 // parameter Impl, iterator copies, posix_time and gregorian date parts with their range checks,
-// the special value limits, nowide's buffer, and the types the module only passes on.
+// nowide's buffer, and the types the module only passes on.
 //
 // Layouts, in bytes: a counted object holds its long count at 0; a ptime holds its long
 // microseconds at 0; a date part holds its value as the short at 0.
@@ -269,21 +269,6 @@ internal partial class Module1
 	internal static unsafe void hjb(boost.CV.YearBase* a, ushort value)
 	{
 		StoreDatePart(a, value, 1400, 9999);
-	}
-
-	internal static uint jmb()
-	{
-		return uint.MaxValue;
-	}
-
-	internal static long jmc()
-	{
-		return long.MinValue;
-	}
-
-	internal static long jmd()
-	{
-		return long.MaxValue;
 	}
 
 	internal static unsafe void kgb(boost.nowide.NowideBuffer* a)
