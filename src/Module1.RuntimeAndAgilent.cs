@@ -394,7 +394,7 @@ partial class Module1
 
     internal unsafe static void ReleaseStdStringBuffer(global::std.StdStringBuffer* self)
     {
-        khj((global::std.StdStringBase*)self);
+        DestroyString((global::std.RawBuffer*)self);
     }
 
     internal unsafe static void ReleaseStdLocaleFacet(global::std.StdLocaleFacet* self)

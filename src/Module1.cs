@@ -4,23 +4,21 @@ using System.Collections.Generic;
 internal partial class Module1
 {
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.iterators.IteratorHandle* CopyAssignIterator(boost.iterators.IteratorHandle* a, boost.iterators.IteratorHandle* A_0)
+	internal static unsafe boost.iterators.IteratorHandle* CopyAssignIterator(boost.iterators.IteratorHandle* a, boost.iterators.IteratorHandle* source)
 	{
-		hqm((boost.algorithm.IteratorBase*)(void*)a, (boost.algorithm.IteratorBase*)(void*)A_0);
+		CopyIteratorBase((boost.algorithm.IteratorBase*)a, (boost.algorithm.IteratorBase*)source);
 		return a;
 	}
 
-	internal static unsafe void* ReleaseStorage(std.RawBuffer* a, uint A_0)
+	internal static unsafe void* ReleaseStorage(std.RawBuffer* a, uint flags)
 	{
+		DestroyString(a);
+		// Bit 0 of flags decides what happens to the memory. When it is clear, only DestroyString's
+		// cleanup runs; when it is set, the 32-byte block is also handed to delete. The
+		// pointer is returned either way.
+		if ((flags & 1) != 0)
 		{
-			jea(a);
-			// Bit 0 of A_0 decides what happens to the memory. When it is clear, only jea's
-			// cleanup runs; when it is set, the 32-byte block is also handed to delete. The
-			// pointer is returned either way.
-			if (((A_0 & 1) != 0))
-			{
-				delete((void*)a, 32);
-			}
+			delete((void*)a, 32);
 		}
 
 		return (void*)a;
@@ -135,25 +133,23 @@ internal partial class Module1
 		return (pwiz.vendor_api.Bruker.MSSpectrumParameter*)jjn((boost.IteratorCore*)a);
 	}
 
-	internal static unsafe void* DestroyIteratorImpl(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* a, uint A_0)
+	internal static unsafe void* DestroyIteratorImpl(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* a, uint flags)
 	{
+		DestroySpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)a);
+		// Same flag rule as ReleaseStorage. The 96 here must match the size InitializeIterator
+		// passes to @new for this Impl.
+		if ((flags & 1) != 0)
 		{
-			DestroySpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)a);
-			// Same flag rule as ReleaseStorage. The 96 here must match the size InitializeIterator
-			// passes to @new for this Impl.
-			if (((A_0 & 1) != 0))
-			{
-				delete((void*)a, 96);
-			}
+			delete((void*)a, 96);
 		}
 
 		return (void*)a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.iterators.IteratorBaseHandle* AssignIteratorBase(boost.iterators.IteratorBaseHandle* a, boost.iterators.IteratorBaseHandle* A_0)
+	internal static unsafe boost.iterators.IteratorBaseHandle* AssignIteratorBase(boost.iterators.IteratorBaseHandle* a, boost.iterators.IteratorBaseHandle* source)
 	{
-		jjw((boost.algorithm.IteratorBaseCore*)a, (boost.algorithm.IteratorBaseCore*)A_0);
+		CopyIteratorBaseCore((boost.algorithm.IteratorBaseCore*)a, (boost.algorithm.IteratorBaseCore*)source);
 		return a;
 	}
 
@@ -430,12 +426,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe boost.optional_ns.in_place_init_t* InitInPlaceTag(boost.optional_ns.in_place_init_t* a, boost.optional_ns.in_place_init_t.init_tag A_0)
+	internal static unsafe boost.optional_ns.in_place_init_t* InitInPlaceTag(boost.optional_ns.in_place_init_t* a, boost.optional_ns.in_place_init_t.init_tag tag)
 	{
 		return a;
 	}
 
-	internal static unsafe boost.optional_ns.in_place_init_if_t* InitInPlaceIfTag(boost.optional_ns.in_place_init_if_t* a, boost.optional_ns.in_place_init_if_t.init_tag A_0)
+	internal static unsafe boost.optional_ns.in_place_init_if_t* InitInPlaceIfTag(boost.optional_ns.in_place_init_if_t* a, boost.optional_ns.in_place_init_if_t.init_tag tag)
 	{
 		return a;
 	}

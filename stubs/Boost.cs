@@ -241,12 +241,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void hqm(boost.algorithm.IteratorBase* a, boost.algorithm.IteratorBase* source)
+	internal static unsafe void CopyIteratorBase(boost.algorithm.IteratorBase* a, boost.algorithm.IteratorBase* source)
 	{
 		Buffer.MemoryCopy(source, a, 16, 16);
 	}
 
-	internal static unsafe void jjw(boost.algorithm.IteratorBaseCore* a, boost.algorithm.IteratorBaseCore* source)
+	internal static unsafe void CopyIteratorBaseCore(boost.algorithm.IteratorBaseCore* a, boost.algorithm.IteratorBaseCore* source)
 	{
 		Buffer.MemoryCopy(source, a, 16, 16);
 	}

@@ -15,9 +15,6 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct RawBuffer { }
 
-	[StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct StdStringBase { }
-
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct BufferBase { }
 
@@ -190,13 +187,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe void jea(std.RawBuffer* a)
-	{
-		FreeOwnedBlock(a);
-		((long*)a)[1] = 0;
-	}
-
-	internal static unsafe void khj(std.StdStringBase* a)
+	internal static unsafe void DestroyString(std.RawBuffer* a)
 	{
 		FreeOwnedBlock(a);
 		((long*)a)[1] = 0;
