@@ -208,16 +208,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockObjectCreated()
     {
-        int num;
-        if (GetLockObject() == null)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return (sbyte)num != 0;
+        return GetLockObject() != null;
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -313,11 +304,10 @@ partial class Module1
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
         // The buffer is set up only when the lock object exists. Otherwise the method returns 0
         // and leaves __onexitbegin_m, __onexitend_m and __exit_list_size_m unchanged.
-        if (EnsureLockInitialized() == flag)
+        if (EnsureLockInitialized())
         {
             // 256 bytes holds 32 pointer-sized entries of 8 bytes each. This matches the count
             // stored in __exit_list_size_m below.
@@ -336,8 +326,7 @@ partial class Module1
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (EnsureLockInitialized() == flag)
+        if (EnsureLockInitialized())
         {
             // This uses the same 32-entry, 256-byte layout as _initatexit_m, kept in the
             // app-domain list fields.
