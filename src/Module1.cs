@@ -80,8 +80,8 @@ internal partial class Module1
 	{
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* b = (pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl*)@new(96);
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* c;
-		// ConstructSpectrumParameter runs only on a non-null allocation; when @new yields null, jjp receives null instead
-		// of a partly built Impl.
+		// ConstructSpectrumParameter runs only on a non-null allocation; when @new yields null,
+		// SetIteratorImpl receives null instead of a partly built Impl.
 		if (b != null)
 		{
 			ConstructSpectrumParameter((pwiz.vendor_api.Bruker.MSSpectrumParameter*)b);
@@ -91,7 +91,7 @@ internal partial class Module1
 		{
 			c = null;
 		}
-		jjp((boost.IteratorCore*)a, c);
+		SetIteratorImpl((boost.IteratorCore*)a, c);
 		return a;
 	}
 
@@ -109,13 +109,13 @@ internal partial class Module1
 		{
 			c = null;
 		}
-		jjp((boost.IteratorCore*)a, c);
+		SetIteratorImpl((boost.IteratorCore*)a, c);
 		return a;
 	}
 
 	internal static unsafe void ReleaseIterator(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator* a)
 	{
-		jjo((boost.IteratorCore*)a);
+		ResetIteratorImpl((boost.IteratorCore*)a);
 	}
 
 	internal static unsafe void NoOpIterator(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator* a)
@@ -130,7 +130,7 @@ internal partial class Module1
 
 	internal static unsafe pwiz.vendor_api.Bruker.MSSpectrumParameter* GetSpectrumParameter(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator* a)
 	{
-		return (pwiz.vendor_api.Bruker.MSSpectrumParameter*)jjn((boost.IteratorCore*)a);
+		return (pwiz.vendor_api.Bruker.MSSpectrumParameter*)GetIteratorImpl((boost.IteratorCore*)a);
 	}
 
 	internal static unsafe void* DestroyIteratorImpl(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* a, uint flags)
@@ -375,7 +375,7 @@ internal partial class Module1
 	internal static unsafe boost.gregorian.greg_day* InitGregDay(boost.gregorian.greg_day* a, ushort day_of_month)
 	{
 		*((short*)a) = 1;
-		hjc((boost.CV.DayBase*)a, day_of_month);
+		SetDay((boost.CV.DayBase*)a, day_of_month);
 		return a;
 	}
 
@@ -389,7 +389,7 @@ internal partial class Module1
 	internal static unsafe boost.gregorian.greg_year* InitGregYear(boost.gregorian.greg_year* a, ushort year)
 	{
 		*((short*)a) = 1400;
-		hjb((boost.CV.YearBase*)a, year);
+		SetYear((boost.CV.YearBase*)a, year);
 		return a;
 	}
 
@@ -403,7 +403,7 @@ internal partial class Module1
 	internal static unsafe boost.gregorian.greg_month* InitGregMonth(boost.gregorian.greg_month* a, ushort theMonth)
 	{
 		*((short*)a) = 1;
-		hja((boost.CV.MonthBase*)a, theMonth);
+		SetMonth((boost.CV.MonthBase*)a, theMonth);
 		return a;
 	}
 
@@ -709,7 +709,7 @@ internal partial class Module1
 
 	internal static unsafe boost.posix_time.time_duration* ComputeTimeDuration(boost.date_time.PtimeDiffBase* a, boost.posix_time.time_duration* b, boost.posix_time.ptime* rhs)
 	{
-		hix(b, (boost.date_time.PtimeBase*)a, (boost.date_time.PtimeBase*)rhs);
+		SubtractTimes(b, (boost.date_time.PtimeBase*)a, (boost.date_time.PtimeBase*)rhs);
 		return b;
 	}
 

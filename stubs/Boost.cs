@@ -221,17 +221,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void jjp(boost.IteratorCore* a, pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* p)
+	internal static unsafe void SetIteratorImpl(boost.IteratorCore* a, pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* p)
 	{
 		*(void**)a = p;
 	}
 
-	internal static unsafe void* jjn(boost.IteratorCore* a)
+	internal static unsafe void* GetIteratorImpl(boost.IteratorCore* a)
 	{
 		return *(void**)a;
 	}
 
-	internal static unsafe void jjo(boost.IteratorCore* a)
+	internal static unsafe void ResetIteratorImpl(boost.IteratorCore* a)
 	{
 		pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl* p = (pwiz.vendor_api.Bruker.MSSpectrumParameterIterator.Impl*)*(void**)a;
 		if (p != null)
@@ -251,22 +251,22 @@ internal partial class Module1
 		Buffer.MemoryCopy(source, a, 16, 16);
 	}
 
-	internal static unsafe void hix(boost.posix_time.time_duration* r, boost.date_time.PtimeBase* a, boost.date_time.PtimeBase* b)
+	internal static unsafe void SubtractTimes(boost.posix_time.time_duration* r, boost.date_time.PtimeBase* a, boost.date_time.PtimeBase* b)
 	{
 		*(long*)r = *(long*)a - *(long*)b;
 	}
 
-	internal static unsafe void hjc(boost.CV.DayBase* a, ushort value)
+	internal static unsafe void SetDay(boost.CV.DayBase* a, ushort value)
 	{
 		StoreDatePart(a, value, 1, 31);
 	}
 
-	internal static unsafe void hja(boost.CV.MonthBase* a, ushort value)
+	internal static unsafe void SetMonth(boost.CV.MonthBase* a, ushort value)
 	{
 		StoreDatePart(a, value, 1, 12);
 	}
 
-	internal static unsafe void hjb(boost.CV.YearBase* a, ushort value)
+	internal static unsafe void SetYear(boost.CV.YearBase* a, ushort value)
 	{
 		StoreDatePart(a, value, 1400, 9999);
 	}
