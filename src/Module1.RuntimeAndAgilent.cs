@@ -388,12 +388,12 @@ partial class Module1
 
     internal unsafe static void ReleaseStdLocaleFacet(global::std.StdLocaleFacet* self)
     {
-        khf((global::std.StdLocaleBase*)self);
+        FreeOwnedBlock(self);
     }
 
     internal unsafe static void ReleaseNowideBuffer(global::boost.nowide.detail.NowideBufferHandle* self)
     {
-        kgb((global::boost.nowide.NowideBuffer*)self);
+        FreeOwnedBlock(self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -917,6 +917,6 @@ partial class Module1
 
     internal unsafe static void ReleaseStdMutex(global::std.StdMutex* self)
     {
-        kjp((global::std.StdMutexBase*)self);
+        FreeOwnedBlock(self);
     }
 }

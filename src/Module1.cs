@@ -179,7 +179,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearBuffer(std.BufferHandle* a)
 	{
-		jlc((std.BufferBase*)a);
+		FreeOwnedBlock(a);
 	}
 
 	internal static unsafe void ClearList(std.ListHandle* a)

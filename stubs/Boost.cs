@@ -1,7 +1,7 @@
 // Stand-in for the parts of the boost libraries that Module1 calls: counted objects
 // (sp_counted_base and the handles that release one), the iterator core that owns a Bruker
 // parameter Impl, iterator copies, posix_time and gregorian date parts with their range checks,
-// nowide's buffer, and the types the module only passes on.
+// and the types the module only passes on.
 //
 // Layouts, in bytes: a counted object holds its long count at 0; a ptime holds its long
 // microseconds at 0; a date part holds its value as the short at 0.
@@ -143,12 +143,6 @@ namespace boost.detail
 	internal struct SharedCountLink { }
 }
 
-namespace boost.nowide
-{
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct NowideBuffer { }
-}
-
 namespace boost.nowide.detail
 {
 	internal struct NowideBufferHandle { }
@@ -269,10 +263,5 @@ internal partial class Module1
 	internal static unsafe void SetYear(boost.CV.YearBase* a, ushort value)
 	{
 		StoreDatePart(a, value, 1400, 9999);
-	}
-
-	internal static unsafe void kgb(boost.nowide.NowideBuffer* a)
-	{
-		FreeOwnedBlock(a);
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the parts of the C++ standard library that Module1 calls: strings, blocks owned by
-// a buffer, a locale facet or a mutex, node containers (list, map, hash table) with their
+// a buffer, a locale facet, a mutex or boost nowide's buffer, node containers (list, map, hash table) with their
 // iterators, keyed finds and destructors, and the out_of_range and runtime_error bases.
 //
 // Layouts, in bytes: a string holds char* data at 0 and long length at 8. A container holds a
@@ -14,15 +14,6 @@ namespace std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct RawBuffer { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct BufferBase { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct StdLocaleBase { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct StdMutexBase { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct RangeBase { }
@@ -148,7 +139,7 @@ internal partial class Module1
 	private static readonly nint runtimeErrorText = Marshal.StringToHGlobalAnsi("runtime error");
 
 	// Deletes the block that the pointer at 0 of owner holds, and zeroes that pointer.
-	private static unsafe void FreeOwnedBlock(void* owner)
+	internal static unsafe void FreeOwnedBlock(void* owner)
 	{
 		delete(*(void**)owner, 0);
 		*(void**)owner = null;
@@ -191,21 +182,6 @@ internal partial class Module1
 	{
 		FreeOwnedBlock(a);
 		((long*)a)[1] = 0;
-	}
-
-	internal static unsafe void jlc(std.BufferBase* a)
-	{
-		FreeOwnedBlock(a);
-	}
-
-	internal static unsafe void khf(std.StdLocaleBase* a)
-	{
-		FreeOwnedBlock(a);
-	}
-
-	internal static unsafe void kjp(std.StdMutexBase* a)
-	{
-		FreeOwnedBlock(a);
 	}
 
 	// The container value and its allocator are the container itself.
