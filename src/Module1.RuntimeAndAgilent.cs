@@ -679,35 +679,35 @@ partial class Module1
 
     internal unsafe static void ReleaseWeakCount(global::boost.detail.SharedCountWeak* counted)
     {
-        // Every ReleaseShared* and ReleaseWeakCount method forwards to gxe. The cast assumes
-        // counted points at an object with the sp_counted_base layout, whatever its declared
-        // wrapper type.
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        // Every ReleaseShared* and ReleaseWeakCount method forwards to ReleaseCountedObject. The
+        // cast assumes counted points at an object with the sp_counted_base layout, whatever its
+        // declared wrapper type.
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCount(global::boost.detail.SharedCountOwner* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountOwner(global::boost.detail.SharedCountPtr* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountPtr(global::boost.detail.SharedCountRef* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountRef(global::boost.detail.SharedCountSlot* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountBase(global::boost.detail.SharedCountNode* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static global::dordalio.vendor_api.Agilent.DeviceType GetMidacDeviceType(global::dordalio.vendor_api.Agilent.MidacDataImpl* self)
@@ -890,17 +890,17 @@ partial class Module1
 
     internal unsafe static void ReleaseSharedCountCell(global::boost.detail.SharedCountCell* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountSlot(global::boost.detail.SharedCountEntry* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     internal unsafe static void ReleaseSharedCountNode(global::boost.detail.SharedCountLink* counted)
     {
-        gxe((global::boost.detail.sp_counted_base*)counted);
+        ReleaseCountedObject((global::boost.detail.sp_counted_base*)counted);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -26,32 +26,24 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseDetailCount(boost.detail.SharedCountBase* a)
 	{
-		{
-			// This and the five other release helpers shaped like it differ only in pointer type;
-			// each passes the same counted base to gxe.
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		// This and the five other release helpers shaped like it differ only in pointer type;
+		// each passes the same counted base to ReleaseCountedObject.
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	internal static unsafe void ReleaseWeakCount(boost.detail.WeakCountBase* a)
 	{
-		{
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	internal static unsafe void ReleaseSharedState(boost.detail.SharedStateBase* a)
 	{
-		{
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	internal static unsafe void ReleaseCountedBase(boost.detail.CountedBaseHandle* a)
 	{
-		{
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	internal static unsafe boost.FunctionHandle* ResetFunction(boost.FunctionHandle* a)
@@ -155,16 +147,12 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseRefCount(boost.detail.RefCountHandle* a)
 	{
-		{
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	internal static unsafe void ReleaseWeakRefCount(boost.detail.WeakRefCountHandle* a)
 	{
-		{
-			gxe((boost.detail.sp_counted_base*)a);
-		}
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -359,7 +347,7 @@ internal partial class Module1
 		// A zero pointer means an empty shared_count, so nothing is released.
 		if (pid != 0)
 		{
-			gxg(pid);
+			ReleaseCountedObject(pid);
 		}
 	}
 
@@ -512,10 +500,10 @@ internal partial class Module1
 	internal static unsafe void ReleaseHandle(boost.xpressive.XpressiveHandle* a)
 	{
 		ulong _ptr = (ulong)*((long*)a);
-		// A zero stored pointer is skipped; only a non-zero one reaches hoh.
+		// A zero stored pointer is skipped; only a non-zero one reaches ReleaseCountedObject.
 		if (_ptr != 0)
 		{
-			hoh(_ptr);
+			ReleaseCountedObject(_ptr);
 		}
 	}
 
@@ -524,7 +512,7 @@ internal partial class Module1
 		ulong _ptr = (ulong)*((long*)a);
 		if (_ptr != 0)
 		{
-			hoh(_ptr);
+			ReleaseCountedObject(_ptr);
 		}
 	}
 
@@ -724,7 +712,7 @@ internal partial class Module1
 		ulong _ptr = (ulong)*((long*)a);
 		if (_ptr != 0)
 		{
-			hog(_ptr);
+			ReleaseCountedObject(_ptr);
 		}
 	}
 
@@ -733,8 +721,8 @@ internal partial class Module1
 		ulong _ptr = (ulong)*((long*)a);
 		if (_ptr != 0)
 		{
-			// hof receives the address 8 bytes past the stored pointer, not the pointer itself.
-			hof(_ptr + 8);
+			// ReleaseCountAt gets the address 8 bytes past the stored pointer, not the pointer itself.
+			ReleaseCountAt(_ptr + 8);
 		}
 	}
 

@@ -184,7 +184,7 @@ internal partial class Module1
 		*(short*)part = (short)value;
 	}
 
-	internal static unsafe void gxe(boost.detail.sp_counted_base* a)
+	internal static unsafe void ReleaseCountedObject(boost.detail.sp_counted_base* a)
 	{
 		if (Interlocked.Decrement(ref *(long*)a) == 0)
 		{
@@ -192,22 +192,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void gxg(ulong a)
+	internal static unsafe void ReleaseCountedObject(ulong a)
 	{
-		gxe((boost.detail.sp_counted_base*)a);
+		ReleaseCountedObject((boost.detail.sp_counted_base*)a);
 	}
 
-	internal static unsafe void hoh(ulong a)
-	{
-		gxe((boost.detail.sp_counted_base*)a);
-	}
-
-	internal static unsafe void hog(ulong a)
-	{
-		gxe((boost.detail.sp_counted_base*)a);
-	}
-
-	internal static unsafe void hof(ulong count)
+	internal static unsafe void ReleaseCountAt(ulong count)
 	{
 		if (Interlocked.Decrement(ref *(long*)count) == 0)
 		{
