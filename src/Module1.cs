@@ -48,24 +48,18 @@ internal partial class Module1
 
 	internal static unsafe boost.FunctionHandle* ResetFunction(boost.FunctionHandle* a)
 	{
-		{
-			ClearFunctionBase((boost.function_base*)a);
-			return a;
-		}
+		ClearFunctionBase((boost.function_base*)a);
+		return a;
 	}
 
 	internal static unsafe void ResetFirstFlag()
 	{
-		{
-			firstFlag = flagResetValue;
-		}
+		firstFlag = flagResetValue;
 	}
 
 	internal static unsafe void ResetSecondFlag()
 	{
-		{
-			secondFlag = flagResetValue;
-		}
+		secondFlag = flagResetValue;
 	}
 
 	internal static unsafe pwiz.vendor_api.Bruker.MSSpectrumParameterIterator* InitializeIterator(pwiz.vendor_api.Bruker.MSSpectrumParameterIterator* a)
@@ -353,11 +347,9 @@ internal partial class Module1
 
 	internal static unsafe void InitBadDayOfMonth(boost.gregorian.bad_day_of_month* a)
 	{
-		{
-			// bad_day_of_month is built through its std::out_of_range base, and bad_year and
-			// bad_month below do the same.
-			jgh((std.out_of_range*)a);
-		}
+		// bad_day_of_month is built through its std::out_of_range base, and bad_year and
+		// bad_month below do the same.
+		jgh((std.out_of_range*)a);
 	}
 
 	internal static unsafe boost.gregorian.greg_day* InitGregDay(boost.gregorian.greg_day* a, ushort day_of_month)
@@ -369,9 +361,7 @@ internal partial class Module1
 
 	internal static unsafe void InitBadYear(boost.gregorian.bad_year* a)
 	{
-		{
-			jgh((std.out_of_range*)a);
-		}
+		jgh((std.out_of_range*)a);
 	}
 
 	internal static unsafe boost.gregorian.greg_year* InitGregYear(boost.gregorian.greg_year* a, ushort year)
@@ -383,9 +373,7 @@ internal partial class Module1
 
 	internal static unsafe void InitBadMonth(boost.gregorian.bad_month* a)
 	{
-		{
-			jgh((std.out_of_range*)a);
-		}
+		jgh((std.out_of_range*)a);
 	}
 
 	internal static unsafe boost.gregorian.greg_month* InitGregMonth(boost.gregorian.greg_month* a, ushort theMonth)
@@ -409,9 +397,7 @@ internal partial class Module1
 
 	internal static unsafe void InitBadFunctionCall(boost.bad_function_call* a)
 	{
-		{
-			jgj((std.runtime_error*)a);
-		}
+		jgj((std.runtime_error*)a);
 	}
 
 	internal static unsafe boost.optional_ns.in_place_init_t* InitInPlaceTag(boost.optional_ns.in_place_init_t* a, boost.optional_ns.in_place_init_t.init_tag tag)
@@ -426,14 +412,12 @@ internal partial class Module1
 
 	internal static unsafe ReportHooker* DisableErrorDialogs(ReportHooker* a)
 	{
-		{
-			// The inner SetErrorMode(0) returns the process's current flags and clears them for a
-			// moment. Setting them again with SEM_NOFAULTERRORBOX (0x2) added keeps the earlier
-			// flags while suppressing the Windows fault dialog. The mode is process-wide, not per
-			// thread.
-			SetErrorMode(SetErrorMode(0) | 0x2);
-			return a;
-		}
+		// The inner SetErrorMode(0) returns the process's current flags and clears them for a
+		// moment. Setting them again with SEM_NOFAULTERRORBOX (0x2) added keeps the earlier
+		// flags while suppressing the Windows fault dialog. The mode is process-wide, not per
+		// thread.
+		SetErrorMode(SetErrorMode(0) | 0x2);
+		return a;
 	}
 
 	/// <summary>
