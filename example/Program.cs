@@ -1,6 +1,6 @@
 using System;
 
-// Calls a handful of the module's jobs on its own input and prints what they return.
+// Calls a handful of the module's members on its own input and prints what they return.
 internal static unsafe class Program
 {
 	private static void Main()

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Agilent.MassSpectrometry.DataAnalysis;
 using Agilent.MassSpectrometry.MIDAC;
 

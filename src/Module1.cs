@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 internal partial class Module1
 {
 	[System.Runtime.CompilerServices.SpecialName]

@@ -6,7 +6,8 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
-// Jobs 1 to 3 share the module's global state: they run in this class, in the order of their names.
+// The start and exit, lock depth and exit list tests share the module's global state: they run in
+// this class, in the order of their names.
 public class ByName : ITestCaseOrderer
 {
 	public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase
