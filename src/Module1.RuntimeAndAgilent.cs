@@ -14,8 +14,7 @@ partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static int ExitRuntime(void* cookie)
     {
-        // The exit callback runs before any runtime shutdown, and it runs even when nativeStarted is
-        // false.
+        // The exit callback runs before any runtime shutdown, even when nativeStarted is false.
         _exit_callback();
         perProcessInitialized = false;
         // _cexit and the reset of the startup state happen only once per successful start.
